@@ -61,19 +61,21 @@ namespace SqlServer
             var rows = new List<T>();
             using (var command = Command(sql, parameters))
             using (var reader = command.ExecuteReader())
+            {
+                var properties = Enumerable.Range(0, reader.FieldCount)
+                    .Select(i => columns.FirstOrDefault(c => c.Column.Name == reader.GetName(i)).Property)
+                    .ToArray();
                 while (reader.Read())
                 {
                     var row = new T();
                     for (var i = 0; i < reader.FieldCount; i++)
-                    {
-                        var property = columns.FirstOrDefault(c => c.Column.Name == reader.GetName(i)).Property;
-                        if (property != null && !reader.IsDBNull(i))
-                            property.SetValue(row, Convert.ChangeType(reader.GetValue(i),
-                                Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType,
+                        if (properties[i] != null && !reader.IsDBNull(i))
+                            properties[i].SetValue(row, Convert.ChangeType(reader.GetValue(i),
+                                Nullable.GetUnderlyingType(properties[i].PropertyType) ?? properties[i].PropertyType,
                                 CultureInfo.InvariantCulture));
-                    }
                     rows.Add(row);
                 }
+            }
             return rows;
         }
 
