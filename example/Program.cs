@@ -23,8 +23,7 @@ namespace Example
                 db.Insert(new OGRENCI { ID = 2, ADI = "Ayse", SOYADI = "Kaya", GUZERGAH_ID = 1, LS_FIRMA_ID = 7 });
                 db.Insert(new OGRENCI_GUZERGAH { ID = 1, GUZERGAH_ID = 1, OGRENCI_ID = 1, LS_FIRMA_ID = 7 });
                 db.Insert(new OGRENCI_SERVIS_ARACI { ID = 1, OGRENCI_ID = 1, SERVIS_ARACI_ID = 4, LS_FIRMA_ID = 7 });
-                db.Execute("INSERT INTO IXDETEC.dbo.LS_KULLANICI (ID, ADI, SOYADI) VALUES (@ID, @ADI, @SOYADI)",
-                    ("ID", 5), ("ADI", "Zeynep"), ("SOYADI", "Demir"));
+                db.InsertRow("IXDETEC.dbo.LS_KULLANICI", ("ID", 5), ("ADI", "Zeynep"), ("SOYADI", "Demir"));
                 db.Insert(new OGRENCI_SERVIS_EYLEM { ID = 1, OGRENCI_ID = 1, SERVIS_ARACI_ID = 4, HOSTES_ID = 5,
                     ISLEM_TARIHI = new DateTime(2026, 12, 14, 7, 40, 0), EYLEM = "BINDI", YOLCULUK_ID = "Y1",
                     ENLEM = 41.01, BOYLAM = 28.97, OKUL_VARISLAR_ID = 6, EV_OKUL = 1, LS_FIRMA_ID = 7 });
@@ -33,13 +32,11 @@ namespace Example
                     ENLEM = 41.04, BOYLAM = 29.01, OKUL_VARISLAR_ID = 6, EV_OKUL = 1, LS_FIRMA_ID = 7 });
                 db.Insert(new OGRENCI_VELI { ID = 1, OGRENCI_ID = 1, VELI_ID = 3, ONAY = 1, LS_FIRMA_ID = 7 });
                 foreach (var (id, name, order) in new[] { (1, "Servis yaklasti", 2), (2, "Servise bindi", 1) })
-                    db.Execute("INSERT INTO OKUL_SERVIS.dbo.AYARLAR (ID, ADI, SIRA) VALUES (@ID, @ADI, @SIRA)",
-                        ("ID", id), ("ADI", name), ("SIRA", order));
+                    db.InsertRow("OKUL_SERVIS.dbo.AYARLAR", ("ID", id), ("ADI", name), ("SIRA", order));
                 db.Insert(new VELI_AYARLAR { ID = 1, VELI_ID = 3, AYARLAR_ID = 2, DEGER = 1, LS_FIRMA_ID = 7 });
                 foreach (var (id, text) in new[] { (1, "Yarin servis 07:30'da"), (2, "Cuma gunu tatil") })
-                    db.Execute("INSERT INTO OKUL_SERVIS.dbo.MESAJ (ID, MSJ) VALUES (@ID, @MSJ)", ("ID", id), ("MSJ", text));
-                db.Execute("INSERT INTO OKUL_SERVIS.dbo.MESAJ_OKUNDU (ID, MSJ_ID, TABLET_ID) VALUES (@ID, @MSJ_ID, @TABLET_ID)",
-                    ("ID", 1), ("MSJ_ID", 1), ("TABLET_ID", 9));
+                    db.InsertRow("OKUL_SERVIS.dbo.MESAJ", ("ID", id), ("MSJ", text));
+                db.InsertRow("OKUL_SERVIS.dbo.MESAJ_OKUNDU", ("ID", 1), ("MSJ_ID", 1), ("TABLET_ID", 9));
 
                 Print<OGRENCI>(db, "J1");
                 Print<AYARLAR>(db, "J1");

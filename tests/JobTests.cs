@@ -76,10 +76,10 @@ namespace Tests
         [Fact]
         public void J3_TabletGetsOneLiveMessageThatItHasNotRead()
         {
-            Row("OKUL_SERVIS.dbo.MESAJ", ("ID", 1), ("MSJ", "Yarin tatil"));
-            Row("OKUL_SERVIS.dbo.MESAJ", ("ID", 2), ("MSJ", "Servis gecikecek"));
-            Row("OKUL_SERVIS.dbo.MESAJ_OKUNDU", ("ID", 1), ("MSJ_ID", 1), ("TABLET_ID", 9));
-            Row("OKUL_SERVIS.dbo.MESAJ_OKUNDU", ("ID", 2), ("MSJ_ID", 2), ("TABLET_ID", 8));
+            db.InsertRow("OKUL_SERVIS.dbo.MESAJ", ("ID", 1), ("MSJ", "Yarin tatil"));
+            db.InsertRow("OKUL_SERVIS.dbo.MESAJ", ("ID", 2), ("MSJ", "Servis gecikecek"));
+            db.InsertRow("OKUL_SERVIS.dbo.MESAJ_OKUNDU", ("ID", 1), ("MSJ_ID", 1), ("TABLET_ID", 9));
+            db.InsertRow("OKUL_SERVIS.dbo.MESAJ_OKUNDU", ("ID", 2), ("MSJ_ID", 2), ("TABLET_ID", 8));
 
             var message = Assert.Single(db.Select<COMPLEX_MSJ>(("TABLET_ID", 9)));
             Assert.Equal((2, "Servis gecikecek"), (message.ID, message.MSJ));
@@ -109,7 +109,7 @@ namespace Tests
             db.Insert(new OGRENCI { ID = 1, ADI = "Ali", SOYADI = "Yilmaz" });
             db.Insert(new SERVIS_ARACI { ID = 4, PLAKA = "34 ABC 123" });
             db.Insert(new OKUL_VARISLAR { ID = 6, ADI = "Okul kapisi" });
-            Row("IXDETEC.dbo.LS_KULLANICI", ("ID", 5), ("ADI", "Zeynep"), ("SOYADI", "Demir"));
+            db.InsertRow("IXDETEC.dbo.LS_KULLANICI", ("ID", 5), ("ADI", "Zeynep"), ("SOYADI", "Demir"));
             db.Insert(new OGRENCI_VELI { ID = 1, OGRENCI_ID = 1, VELI_ID = 3, ONAY = 1 });
             db.Insert(new OGRENCI_VELI { ID = 2, OGRENCI_ID = 2, VELI_ID = 3, ONAY = 0 });
             db.Insert(new OGRENCI_SERVIS_EYLEM { ID = 1, OGRENCI_ID = 1, SERVIS_ARACI_ID = 4, HOSTES_ID = 5,
@@ -129,8 +129,8 @@ namespace Tests
         [Fact]
         public void J6_EveryLiveSettingInSiraOrderWithTheParentsValue()
         {
-            Row("OKUL_SERVIS.dbo.AYARLAR", ("ID", 1), ("ADI", "Servis yaklasti"), ("SIRA", 2));
-            Row("OKUL_SERVIS.dbo.AYARLAR", ("ID", 2), ("ADI", "Servise bindi"), ("SIRA", 1));
+            db.InsertRow("OKUL_SERVIS.dbo.AYARLAR", ("ID", 1), ("ADI", "Servis yaklasti"), ("SIRA", 2));
+            db.InsertRow("OKUL_SERVIS.dbo.AYARLAR", ("ID", 2), ("ADI", "Servise bindi"), ("SIRA", 1));
             db.Insert(new VELI_AYARLAR { ID = 1, VELI_ID = 3, AYARLAR_ID = 1, DEGER = 1 });
             db.Insert(new VELI_AYARLAR { ID = 2, VELI_ID = 3, AYARLAR_ID = 2, DEGER = 2 });
             db.Insert(new VELI_AYARLAR { ID = 3, VELI_ID = 4, AYARLAR_ID = 2, DEGER = 1 });
@@ -143,9 +143,9 @@ namespace Tests
         [Fact]
         public void CancelledRowsAreSkippedWhereTheQueriesSaySo()
         {
-            Row("OKUL_SERVIS.dbo.MESAJ", ("ID", 1), ("MSJ", "Eski"), ("IPTAL_TARIHI", Cancelled));
-            Row("OKUL_SERVIS.dbo.MESAJ", ("ID", 2), ("MSJ", "Yeni"));
-            Row("OKUL_SERVIS.dbo.MESAJ_OKUNDU", ("ID", 1), ("MSJ_ID", 2), ("TABLET_ID", 9), ("IPTAL_TARIHI", Cancelled));
+            db.InsertRow("OKUL_SERVIS.dbo.MESAJ", ("ID", 1), ("MSJ", "Eski"), ("IPTAL_TARIHI", Cancelled));
+            db.InsertRow("OKUL_SERVIS.dbo.MESAJ", ("ID", 2), ("MSJ", "Yeni"));
+            db.InsertRow("OKUL_SERVIS.dbo.MESAJ_OKUNDU", ("ID", 1), ("MSJ_ID", 2), ("TABLET_ID", 9), ("IPTAL_TARIHI", Cancelled));
             Assert.Equal(2, Assert.Single(db.Select<COMPLEX_MSJ>(("TABLET_ID", 9))).ID);
 
             db.Insert(new OGRENCI { ID = 1, ADI = "Ali", SOYADI = "Yilmaz", GUZERGAH_ID = 1, LS_FIRMA_ID = 7 });
@@ -156,7 +156,7 @@ namespace Tests
             var student = Assert.Single(db.Select<COMPLEX_OGRECILER>(("YOLCULUK_ID", "Y1"), ("GUZERGAH_ID", 1), ("LS_FIRMA_ID", 7)));
             Assert.Equal((1, "BINDI"), (student.ID, student.EYLEM));
 
-            Row("IXDETEC.dbo.LS_KULLANICI", ("ID", 5), ("ADI", "Zeynep"), ("SOYADI", "Demir"), ("IPTAL_TARIHI", Cancelled));
+            db.InsertRow("IXDETEC.dbo.LS_KULLANICI", ("ID", 5), ("ADI", "Zeynep"), ("SOYADI", "Demir"), ("IPTAL_TARIHI", Cancelled));
             db.Insert(new OGRENCI_SERVIS_EYLEM { ID = 3, OGRENCI_ID = 1, EYLEM = "GELMEDI", HOSTES_ID = 5 });
             db.Insert(new OGRENCI_VELI { ID = 1, OGRENCI_ID = 1, VELI_ID = 3, ONAY = 1 });
             db.Insert(new OGRENCI_VELI { ID = 2, OGRENCI_ID = 1, VELI_ID = 4, ONAY = 1, IPTAL_TARIHI = Cancelled });
@@ -165,8 +165,8 @@ namespace Tests
             Assert.Null(history[0].HOSTES);
             Assert.Empty(db.Select<CUSTOM_VELI_OGRENCI_EYLEM>(("VELI_ID", 4)));
 
-            Row("OKUL_SERVIS.dbo.AYARLAR", ("ID", 1), ("ADI", "Servis yaklasti"), ("SIRA", 1));
-            Row("OKUL_SERVIS.dbo.AYARLAR", ("ID", 2), ("ADI", "Eski ayar"), ("SIRA", 2), ("IPTAL_TARIHI", Cancelled));
+            db.InsertRow("OKUL_SERVIS.dbo.AYARLAR", ("ID", 1), ("ADI", "Servis yaklasti"), ("SIRA", 1));
+            db.InsertRow("OKUL_SERVIS.dbo.AYARLAR", ("ID", 2), ("ADI", "Eski ayar"), ("SIRA", 2), ("IPTAL_TARIHI", Cancelled));
             db.Insert(new VELI_AYARLAR { ID = 1, VELI_ID = 3, AYARLAR_ID = 1, DEGER = 1, IPTAL_TARIHI = Cancelled });
             var setting = Assert.Single(db.Select<CUSTON_VELI_AYAR_LISTESI>(("VELI_ID", 3)));
             Assert.Equal((1, 0), (setting.ID, setting.DEGER));
@@ -176,12 +176,6 @@ namespace Tests
         {
             db.Insert(new OGRENCI_SERVIS_EYLEM { ID = id, OGRENCI_ID = student, YOLCULUK_ID = trip, EYLEM = action,
                 EV_OKUL = homeOrSchool, ISLEM_TARIHI = time });
-        }
-
-        private void Row(string table, params (string Name, object Value)[] values)
-        {
-            db.Execute($"INSERT INTO {table} ({string.Join(", ", values.Select(v => v.Name))}) " +
-                $"VALUES ({string.Join(", ", values.Select(v => "@" + v.Name))})", values);
         }
     }
 }

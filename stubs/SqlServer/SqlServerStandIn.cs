@@ -28,7 +28,7 @@ namespace SqlServer
             Execute(schemaSql);
         }
 
-        public void Execute(string sql, params (string Name, object Value)[] parameters)
+        private void Execute(string sql, params (string Name, object Value)[] parameters)
         {
             using (var command = Command(sql, parameters))
                 command.ExecuteNonQuery();
@@ -41,10 +41,17 @@ namespace SqlServer
         {
             var entityAttribute = typeof(T).GetCustomAttribute<CreaEntityAttribute>();
             var stored = Columns(typeof(T)).Where(c => c.Column.RefTable == null).ToList();
-            Execute($"INSERT INTO {entityAttribute.Database}.dbo.{entityAttribute.Name} " +
-                $"({string.Join(", ", stored.Select(c => c.Column.Name))}) " +
-                $"VALUES ({string.Join(", ", stored.Select(c => "@" + c.Column.Name))})",
+            InsertRow($"{entityAttribute.Database}.dbo.{entityAttribute.Name}",
                 stored.Select(c => (c.Column.Name, c.Property.GetValue(entity))).ToArray());
+        }
+
+        /// <summary>
+        /// Inserts one row of the named columns' values into a table, such as one that no entity maps.
+        /// </summary>
+        public void InsertRow(string table, params (string Name, object Value)[] values)
+        {
+            Execute($"INSERT INTO {table} ({string.Join(", ", values.Select(v => v.Name))}) " +
+                $"VALUES ({string.Join(", ", values.Select(v => "@" + v.Name))})", values);
         }
 
         /// <summary>
