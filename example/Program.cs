@@ -38,22 +38,22 @@ namespace Example
                     db.InsertRow("OKUL_SERVIS.dbo.MESAJ", ("ID", id), ("MSJ", text));
                 db.InsertRow("OKUL_SERVIS.dbo.MESAJ_OKUNDU", ("ID", 1), ("MSJ_ID", 1), ("TABLET_ID", 9));
 
-                Print<OGRENCI>(db, "J1");
-                Print<AYARLAR>(db, "J1");
-                Print<OGRENCI_GUZERGAH>(db, "J2");
-                Print<OGRENCI_SERVIS_ARACI>(db, "J2");
-                Print<COMPLEX_MSJ>(db, "J3", ("TABLET_ID", 9));
-                Print<COMPLEX_OGRECILER>(db, "J4", ("YOLCULUK_ID", "Y1"), ("GUZERGAH_ID", 1), ("LS_FIRMA_ID", 7));
-                Print<CUSTOM_VELI_OGRENCI_EYLEM>(db, "J5", ("VELI_ID", 3));
-                Print<CUSTON_VELI_AYAR_LISTESI>(db, "J6", ("VELI_ID", 3));
+                Print<OGRENCI>(db);
+                Print<AYARLAR>(db);
+                Print<OGRENCI_GUZERGAH>(db);
+                Print<OGRENCI_SERVIS_ARACI>(db);
+                Print<COMPLEX_MSJ>(db, ("TABLET_ID", 9));
+                Print<COMPLEX_OGRECILER>(db, ("YOLCULUK_ID", "Y1"), ("GUZERGAH_ID", 1), ("LS_FIRMA_ID", 7));
+                Print<CUSTOM_VELI_OGRENCI_EYLEM>(db, ("VELI_ID", 3));
+                Print<CUSTON_VELI_AYAR_LISTESI>(db, ("VELI_ID", 3));
             }
         }
 
-        private static void Print<T>(SqlServerStandIn db, string job, params (string Name, object Value)[] parameters)
+        private static void Print<T>(SqlServerStandIn db, params (string Name, object Value)[] parameters)
             where T : new()
         {
             foreach (var row in db.Select<T>(parameters))
-                Console.WriteLine($"{job} {typeof(T).Name}: " + string.Join(", ", typeof(T).GetProperties()
+                Console.WriteLine($"{typeof(T).Name}: " + string.Join(", ", typeof(T).GetProperties()
                     .Where(p => p.GetValue(row) != null).Select(p => $"{p.Name}={p.GetValue(row)}")));
         }
     }

@@ -27,7 +27,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J1_EveryTableEntitySavesAndLoadsItsStoredColumnsOnly()
+        public void EveryTableEntitySavesAndLoadsItsStoredColumnsOnly()
         {
             var samples = new Dictionary<Type, object>
             {
@@ -57,7 +57,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J2_LookupsReadTheirExpressionFromTheRowThatTheLocalKeyNames()
+        public void LookupsReadTheirExpressionFromTheRowThatTheLocalKeyNames()
         {
             db.Insert(new GUZERGAH { ID = 1, ADI = "Merkez" });
             db.Insert(new SERVIS_ARACI { ID = 4, PLAKA = "34 ABC 123" });
@@ -74,7 +74,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J3_TabletGetsOneLiveMessageThatItHasNotRead()
+        public void TabletGetsOneLiveMessageThatItHasNotRead()
         {
             db.InsertRow("OKUL_SERVIS.dbo.MESAJ", ("ID", 1), ("MSJ", "Yarin tatil"));
             db.InsertRow("OKUL_SERVIS.dbo.MESAJ", ("ID", 2), ("MSJ", "Servis gecikecek"));
@@ -88,7 +88,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J4_RouteStudentsOfTheFirmWithTheirNewestEventOfTheTrip()
+        public void RouteStudentsOfTheFirmWithTheirNewestEventOfTheTrip()
         {
             db.Insert(new OGRENCI { ID = 1, ADI = "Ali", SOYADI = "Yilmaz", GUZERGAH_ID = 1, LS_FIRMA_ID = 7 });
             db.Insert(new OGRENCI { ID = 2, ADI = "Ayse", SOYADI = "Kaya", GUZERGAH_ID = 1, LS_FIRMA_ID = 7 });
@@ -104,7 +104,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J5_ApprovedParentSeesTheHistoryNewestFirst()
+        public void ApprovedParentSeesTheHistoryNewestFirst()
         {
             db.Insert(new OGRENCI { ID = 1, ADI = "Ali", SOYADI = "Yilmaz" });
             db.Insert(new SERVIS_ARACI { ID = 4, PLAKA = "34 ABC 123" });
@@ -127,7 +127,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J6_EveryLiveSettingInSiraOrderWithTheParentsValue()
+        public void EveryLiveSettingInSiraOrderWithTheParentsValue()
         {
             db.InsertRow("OKUL_SERVIS.dbo.AYARLAR", ("ID", 1), ("ADI", "Servis yaklasti"), ("SIRA", 2));
             db.InsertRow("OKUL_SERVIS.dbo.AYARLAR", ("ID", 2), ("ADI", "Servise bindi"), ("SIRA", 1));
