@@ -3,8 +3,6 @@ using CreatechFramework.EntityBase;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Data;
-using DataRow = System.Data.DataRow;
-using DataTable = System.Data.DataTable;
 
 namespace Ixdetec.Server.DataClasses.OkulServisi
 {
