@@ -40,9 +40,8 @@ namespace SqlServer
         public void Insert<T>(T entity)
         {
             var entityAttribute = typeof(T).GetCustomAttribute<CreaEntityAttribute>();
-            var stored = Columns(typeof(T)).Where(c => c.Column.RefTable == null).ToList();
-            InsertRow($"{entityAttribute.Database}.dbo.{entityAttribute.Name}",
-                stored.Select(c => (c.Column.Name, c.Property.GetValue(entity))).ToArray());
+            InsertRow($"{entityAttribute.Database}.dbo.{entityAttribute.Name}", Columns(typeof(T))
+                .Where(c => c.Column.RefTable == null).Select(c => (c.Column.Name, c.Property.GetValue(entity))).ToArray());
         }
 
         /// <summary>
